@@ -1,0 +1,33 @@
+using UnityEngine;
+
+public class Umri : MonoBehaviour
+{
+    
+    private bool pronasao;
+
+    public Umri()
+    {
+    }
+    void Start()
+    {
+
+        pronasao = false;
+    }
+    void Update()
+    {
+        if (pronasao)
+        {
+            Application.LoadLevel(0);
+        }
+    }
+    void OnTriggerEnter(Collider other)
+    {
+        if (other.tag == "Player")
+        {
+            // The player is destroyed now, and build index 0 loads from Update on the next frame.
+            Destroy(other.gameObject);
+            pronasao = true;
+
+        }
+    }
+}

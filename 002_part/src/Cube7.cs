@@ -1,0 +1,37 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class Cube7 : MonoBehaviour
+{
+    public GameObject thisObj;
+    public GameObject destroyed;
+    public bool nasao;
+    public AudioSource zvuk;
+    public virtual void Start ()
+    {
+        thisObj.active = false;
+        // Overrides the Inspector value; an AudioSource must sit on this same object.
+        zvuk = (AudioSource) GetComponent(typeof(AudioSource));
+    }
+    
+    public virtual void Update ()
+    {
+        // Never cleared, so once set all three steps repeat every frame.
+        if (nasao)
+        {
+            thisObj.active = true;
+            destroyed.active = false;
+            zvuk.Play();
+        }
+    }
+    
+    public virtual void OnTriggerEnter (UnityEngine.Collider other)
+    {
+        if (other.tag == "Cube7") nasao = true;
+    }
+    
+    public virtual void Main ()
+    {
+    }
+}

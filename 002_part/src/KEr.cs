@@ -1,0 +1,21 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class KEr : MonoBehaviour
+{
+	public KEr()
+	{
+	}
+
+	public virtual void Start()
+	{
+	}
+
+	public virtual void Update()
+	{
+		// This keeps the object alive across scene loads. Calling it every frame has the same
+		// effect as calling it once.
+		DontDestroyOnLoad(gameObject);
+	}
+}

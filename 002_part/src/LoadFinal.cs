@@ -1,0 +1,10 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class LoadFinal : MonoBehaviour
+{
+	public LoadFinal()
+	{
+	}
+}

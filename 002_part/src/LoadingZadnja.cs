@@ -1,0 +1,48 @@
+using System;
+using UnityEngine;
+using UnityEngine.UI;
+
+[Serializable]
+public class LoadingZadnja : MonoBehaviour
+{
+	public Text text;
+
+	public bool nasao;
+
+	public LoadingZadnja()
+	{
+	}
+
+	public virtual void Start()
+	{
+		nasao = false;
+		text.enabled = false;
+	}
+
+	public virtual void Update()
+	{
+		if (nasao && Input.GetKeyDown("e"))
+			Application.LoadLevel(9);
+	}
+
+	public virtual void OnTriggerEnter(Collider other)
+	{
+		if (other.tag == "Player")
+		{
+			text.enabled = true;
+			nasao = true;
+			// Entering the trigger loads build index 9 at once. The E key in Update loads the same
+			// index.
+			Application.LoadLevel(9);
+		}
+	}
+
+	public virtual void OnTriggerExit(Collider other)
+	{
+		if (other.tag == "Player")
+		{
+			nasao = false;
+			text.enabled = false;
+		}
+	}
+}

@@ -1,0 +1,47 @@
+using UnityEngine;
+
+public class SpusanjeVrata : MonoBehaviour
+{
+
+    public Animator animator;
+    public Animation ker;
+
+    public bool nasao = false;
+
+    public AudioSource zvuk;
+
+    // Use this for initialization
+    void Start()
+    {
+        // All three components are taken from this object, replacing inspector values, and each
+        // must exist.
+        zvuk = GetComponent(typeof(AudioSource)) as AudioSource;
+        animator = GetComponent(typeof(Animator)) as Animator;
+        ker = GetComponent(typeof(Animation)) as Animation;
+        // Both animation components stay off, so the door stays still until the player enters.
+        animator.enabled = false;
+        ker.enabled = false;
+        nasao = false;
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        if (nasao)
+        {
+            animator.enabled = true;
+            ker.enabled = true;
+            zvuk.Play();
+        }
+
+    }
+
+    void OnTriggerEnter(Collider other)
+    {
+        if (other.tag == "Player")
+        {
+            // nasao is never reset, so one entry enables the door permanently.
+            nasao = true;
+        }
+    }
+}

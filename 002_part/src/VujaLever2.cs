@@ -1,0 +1,41 @@
+using UnityEngine;
+
+[System.Serializable]
+public class VujaLever2 : MonoBehaviour {
+	public Animator anim;
+	public Animation anima;
+	public bool nasao;
+	public bool brat;
+	public GameObject vuja;
+	public AudioSource zvuk;
+	
+	public void Start () {
+		brat = false;
+		zvuk = (AudioSource)GetComponent(typeof(AudioSource));
+		nasao = false;
+		// Both animation components stay off until E is pressed.
+		anim.enabled = false;
+		anima.enabled = false;
+	}
+	public void Update () {
+		if (nasao) {
+			// Later entries are ignored, but nasao stays set, so E keeps working from then on.
+			brat = true;
+			if (Input.GetKeyDown ("e")) {
+				zvuk.Play ();
+				anim.enabled = true;
+				anima.enabled = true;
+				Destroy (vuja);
+			}
+		}
+	}
+	public void OnTriggerEnter(Collider other){
+		if (brat == false && other.tag == "Player") {
+			nasao = true;
+		}
+	}
+	public void Main()
+	{
+	}
+	
+}
