@@ -31,9 +31,6 @@ public class LoadingZadnja : MonoBehaviour
 		{
 			text.enabled = true;
 			nasao = true;
-			// Entering the trigger loads build index 9 at once. The E key in Update loads the same
-			// index.
-			Application.LoadLevel(9);
 		}
 	}
 

@@ -17,8 +17,7 @@ public class PortalZaCave : MonoBehaviour
         // An AudioSource is required on this object, or Play throws.
         zvuk = GetComponent(typeof(AudioSource)) as AudioSource;
         brat = false;
-        // nasao starts true, so E opens the portal even before the player enters the trigger.
-        nasao = true;
+        nasao = false;
         portal.active = false;
     }
 

@@ -8,7 +8,7 @@ public class trigger : MonoBehaviour {
 	public bool played;
 	public bool trig;
 	// Use this for initialization
-	public void start () {
+	public void Start () {
 		played = false;
 		scare.GetComponent<Renderer>().enabled = false;
 	}
