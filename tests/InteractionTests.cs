@@ -168,6 +168,8 @@ public class InteractionTests : Scene
         Enter(door, Player());
         Frame();
         Assert.True(door.animator.enabled && door.ker.enabled && door.zvuk.isPlaying);
+        Frame();
+        Assert.True(door.zvuk.time > 0f, "the sound should play on, not start again");
     }
 
     public static TheoryData<Type> Cubes = new TheoryData<Type>
@@ -192,6 +194,8 @@ public class InteractionTests : Scene
         Frame();
         Assert.True(socket.thisObj.active && socket.zvuk.isPlaying);
         Assert.False(socket.destroyed.active);
+        Frame();
+        Assert.True(socket.zvuk.time > 0f, "the sound should play on, not start again");
     }
 
     [Theory]
@@ -251,6 +255,8 @@ public class InteractionTests : Scene
         Gone(board.vrata);
         Assert.False(board.kraljica.active);
         Assert.True(board.picka.active && board.item.isPlaying);
+        Frame();
+        Assert.True(board.item.time > 0f, "the sound should play on, not start again");
     }
 
     [Fact]

@@ -17,12 +17,13 @@ public class Cube4 : MonoBehaviour
     
     public virtual void Update ()
     {
-        // Never cleared, so once set all three steps repeat every frame.
+        // Cleared once done, so the sound starts once and plays on.
         if (nasao)
         {
             thisObj.active = true;
             destroyed.active = false;
             zvuk.Play();
+            nasao = false;
         }
     }
     

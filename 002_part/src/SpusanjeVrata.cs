@@ -32,6 +32,7 @@ public class SpusanjeVrata : MonoBehaviour
             animator.enabled = true;
             ker.enabled = true;
             zvuk.Play();
+            nasao = false;
         }
 
     }
@@ -40,7 +41,7 @@ public class SpusanjeVrata : MonoBehaviour
     {
         if (other.tag == "Player")
         {
-            // nasao is never reset, so one entry enables the door permanently.
+            // One entry enables the door for good; Update clears nasao once it has started it.
             nasao = true;
         }
     }

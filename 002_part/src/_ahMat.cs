@@ -21,6 +21,7 @@ public class ŠahMat : MonoBehaviour {
 			item.Play ();
 			kraljica.active = false;
 			picka.active = true;
+			nasao = false;
 		}
 
 	}

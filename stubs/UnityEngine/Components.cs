@@ -6,9 +6,18 @@ namespace UnityEngine
 {
     public class AudioSource : Behaviour
     {
+        double startedAt;
+
         public bool isPlaying { get; private set; }
 
-        public void Play() => isPlaying = true;
+        /// <summary>How far the clip has played, in seconds; Play starts it again from 0.</summary>
+        public float time => isPlaying ? (float)(Time.now - startedAt) : 0f;
+
+        public void Play()
+        {
+            isPlaying = true;
+            startedAt = Time.now;
+        }
 
         public void Stop() => isPlaying = false;
     }
