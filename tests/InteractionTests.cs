@@ -15,6 +15,7 @@ public class InteractionTests : Scene
         Frame();
         Assert.True(pickup.text.enabled);
         Press("e");
+        Frame();
         Assert.True(pickup.nelle.isPlaying);
         Assert.False(pickup.key.active);
         Assert.False(pickup.text.enabled);
@@ -114,6 +115,10 @@ public class InteractionTests : Scene
         Animator animator = lever.gameObject.AddComponent<Animator>();
         lever.vrataUnisti = Obj("door");
         Frame();
+        Assert.False(animator.enabled);
+        Enter(lever, Player());
+        Exit(lever, Player());
+        Press("e");
         Assert.False(animator.enabled);
         Enter(lever, Player());
         Press("e");

@@ -25,9 +25,16 @@ public Text text;
 	{	
 		if (other.tag == "Player") 
 		{
-			// Never reset, so the prompt and key stay live after leaving.
 			player = true;
 		}
 		
+	}
+	void OnTriggerExit(Collider other)
+	{
+		if (other.tag == "Player")
+		{
+			player = false;
+			text.enabled = false;
+		}
 	}
 }

@@ -39,6 +39,7 @@ public class KeyPickUpLie : MonoBehaviour
 				brat = true;
 				key.active = false;
 				text.enabled = false;
+				nasao = false;
 			}
 		}
 	}

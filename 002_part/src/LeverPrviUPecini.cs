@@ -47,4 +47,10 @@ public class LeverPrviUPecini : MonoBehaviour
 		if (!brat && other.tag == "Player")
 			nasao = true;
 	}
+
+	public virtual void OnTriggerExit(Collider other)
+	{
+		if (other.tag == "Player")
+			nasao = false;
+	}
 }
