@@ -94,6 +94,9 @@ public class MovementTests : Scene
         Frame(2);
         Assert.Null(weapons.transform.FindChild("Fists"));
         Assert.Equal(3, weapons.transform.childCount);
+        Obj("Axe").transform.parent = weapons.transform;
+        Frame();
+        Object.Destroy(weapons.transform.FindChild("Axe").gameObject);
 
         Object.Destroy(weapons.transform.FindChild("Knife").gameObject);
         Frame(2);

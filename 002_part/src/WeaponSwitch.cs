@@ -44,8 +44,8 @@ public class WeaponSwitch : MonoBehaviour
 			fistsOnObject = true;
 		}
 		// Once children exceed maxWeapons + 1, for example four with maxWeapons 2, the Fists child
-		// is removed to make room.
-		if (base.transform.childCount - 1 > maxWeapons)
+		// is removed to make room, if it is still there.
+		if (base.transform.childCount - 1 > maxWeapons && fistsOnObject)
 		{
 			UnityEngine.Object.Destroy(base.transform.FindChild("Fists").gameObject);
 			fistsOnObject = false;
