@@ -8,6 +8,7 @@ public class StoryTests : Scene
     {
         MyStory story = Add(typeof(MyStory));
         story.text = Text();
+        story.gameObj = Obj("gameObj");
         MyStory2 story2 = Add(typeof(MyStory2));
         story2.text = Text();
         Frame();
@@ -20,8 +21,9 @@ public class StoryTests : Scene
         Exit(story2, Player());
         Frame();
         Assert.True(story.text.enabled && story2.text.enabled);
-        Gone(story.text);
-        Present(story2.text);
+        Frame();
+        Present(story.text);
+        Gone(story.gameObj);
     }
 
     [Fact]

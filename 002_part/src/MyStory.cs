@@ -24,13 +24,13 @@ public class MyStory : MonoBehaviour
             text.enabled = true;
         if (user)
         {
-            Destroy(text);
+            Destroy(gameObj);
         }
     }
 
     void OnTriggerExit(Collider other)
     {
-        // Leaving sets both flags, so the Text component is destroyed on the next Update.
+        // Leaving sets both flags, so the next Update shows the text and destroys gameObj.
         if (other.tag == "Player")
         {
             user = true;
