@@ -18,8 +18,9 @@ public class Bye : MonoBehaviour
     
     public virtual void Update ()
     {
-        if (Input.GetMouseButtonDown(1)) image.enabled = false;
-        // Checked after the right-click hide, so once nasao is set the image stays shown.
+        // A right click hides the image and clears nasao, so it stays hidden until the player
+        // enters again.
+        if (Input.GetMouseButtonDown(1)) image.enabled = nasao = false;
         if (nasao) image.enabled = true;
         if (ugasi) Application.Quit();
     }

@@ -15,10 +15,12 @@ public class trigger : MonoBehaviour {
 	 
 	/// <summary>
 	/// Any collider fires this, not just the Player; the scare shows for 3 seconds, then its object
-	/// is destroyed.
+	/// is destroyed. played keeps it to the first entry.
 	/// </summary>
 	public IEnumerator OnTriggerEnter(Collider other){
 
+		if (played) yield break;
+		played = true;
 		trig = true;
 		scare.GetComponent<Renderer>().enabled = true;
 		yield return new WaitForSeconds (3);
