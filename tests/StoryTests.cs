@@ -23,6 +23,7 @@ public class StoryTests : Scene
         Assert.True(story.text.enabled && story2.text.enabled);
         Frame();
         Present(story.text);
+        Present(story2.text);
         Gone(story.gameObj);
     }
 
