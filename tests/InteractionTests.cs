@@ -173,8 +173,7 @@ public class InteractionTests : Scene
         Enter(door, Player());
         Frame();
         Assert.True(door.animator.enabled && door.ker.enabled && door.zvuk.isPlaying);
-        Frame();
-        Assert.True(door.zvuk.time > 0f, "the sound should play on, not start again");
+        PlaysOn(door.zvuk);
     }
 
     public static TheoryData<Type> Cubes = new TheoryData<Type>
@@ -199,8 +198,7 @@ public class InteractionTests : Scene
         Frame();
         Assert.True(socket.thisObj.active && socket.zvuk.isPlaying);
         Assert.False(socket.destroyed.active);
-        Frame();
-        Assert.True(socket.zvuk.time > 0f, "the sound should play on, not start again");
+        PlaysOn(socket.zvuk);
     }
 
     [Theory]
@@ -260,8 +258,7 @@ public class InteractionTests : Scene
         Gone(board.vrata);
         Assert.False(board.kraljica.active);
         Assert.True(board.picka.active && board.item.isPlaying);
-        Frame();
-        Assert.True(board.item.time > 0f, "the sound should play on, not start again");
+        PlaysOn(board.item);
     }
 
     [Fact]

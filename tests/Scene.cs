@@ -48,4 +48,11 @@ public abstract class Scene
     protected static void Gone(UnityEngine.Object target) => Assert.True(target == null, target?.name + " should be destroyed");
 
     protected static void Present(UnityEngine.Object target) => Assert.False(target == null, "should not be destroyed");
+
+    /// <summary>A frame on, the sound has gone on playing rather than started again.</summary>
+    protected static void PlaysOn(AudioSource sound)
+    {
+        Frame();
+        Assert.True(sound.time > 0f, "the sound should play on, not start again");
+    }
 }
