@@ -2,9 +2,6 @@ using UnityEngine;
 
 public class LoadingHodnik : MonoBehaviour
 {
-    public LoadingHodnik()
-    {
-    }
     void Start()
     {
         // A synchronous load, so this scene is replaced as soon as it starts.

@@ -11,10 +11,6 @@ public class LoadingScreen : MonoBehaviour
     public string levelToLoad;
     private AsyncOperation async;
 
-    // Use this for initialization
-    public LoadingScreen()
-    {
-    }
     void Update()
     {
         if (async != null)

@@ -1,9 +1,6 @@
 using UnityEngine;
 
 public class LoadingSuma : MonoBehaviour {
-    public LoadingSuma()
-    {
-    }
     void Start()
     {
         // A synchronous load, so this scene is replaced as soon as it starts.

@@ -2,10 +2,6 @@ using UnityEngine;
 
 public class PRITISNIL : MonoBehaviour
 {
-    public PRITISNIL()
-    {
-    }
-    
     void Start()
     {
     }

@@ -5,9 +5,6 @@ public class Umri : MonoBehaviour
     
     private bool pronasao;
 
-    public Umri()
-    {
-    }
     void Start()
     {
 

@@ -7,10 +7,6 @@ public class portalZaDungeone : MonoBehaviour
    private AsyncOperation async;
 
     // Use this for initialization
-    public portalZaDungeone()
-    {
-    }
-	
 	void Start () {
         StartCoroutine(Loading());
 	}

@@ -19,8 +19,4 @@ public class BossFight : MonoBehaviour
     {
         if (other.tag == "Player") nasao = true;
     }
-    
-    public virtual void Main ()
-    {
-    }
 }

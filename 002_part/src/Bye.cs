@@ -34,8 +34,4 @@ public class Bye : MonoBehaviour
     {
         if (other.tag == "Player") ugasi = true;
     }
-    
-    public virtual void Main ()
-    {
-    }
 }

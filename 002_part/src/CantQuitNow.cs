@@ -29,8 +29,4 @@ public class CantQuitNow : MonoBehaviour
             text.enabled = false;
         }
     }
-    
-    public virtual void Main ()
-    {
-    }
 }

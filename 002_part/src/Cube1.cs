@@ -31,8 +31,4 @@ public class Cube1 : MonoBehaviour
     {
         if (other.tag == "Cube1") nasao = true;
     }
-    
-    public virtual void Main ()
-    {
-    }
 }

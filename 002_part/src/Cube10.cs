@@ -31,8 +31,4 @@ public class Cube10 : MonoBehaviour
     {
         if (other.tag == "Cube10") nasao = true;
     }
-    
-    public virtual void Main ()
-    {
-    }
 }

@@ -31,8 +31,4 @@ public class Cube11 : MonoBehaviour
     {
         if (other.tag == "Cube11") nasao = true;
     }
-    
-    public virtual void Main ()
-    {
-    }
 }

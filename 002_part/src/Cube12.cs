@@ -31,8 +31,4 @@ public class Cube12 : MonoBehaviour
     {
         if (other.tag == "Cube12") nasao = true;
     }
-    
-    public virtual void Main ()
-    {
-    }
 }

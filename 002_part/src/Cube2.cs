@@ -31,8 +31,4 @@ public class Cube2 : MonoBehaviour
     {
         if (other.tag == "Cube2") nasao = true;
     }
-    
-    public virtual void Main ()
-    {
-    }
 }

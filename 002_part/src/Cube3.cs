@@ -31,8 +31,4 @@ public class Cube3 : MonoBehaviour
     {
         if (other.tag == "Cube3") nasao = true;
     }
-    
-    public virtual void Main ()
-    {
-    }
 }

@@ -31,8 +31,4 @@ public class Cube4 : MonoBehaviour
     {
         if (other.tag == "Cube4") nasao = true;
     }
-    
-    public virtual void Main ()
-    {
-    }
 }

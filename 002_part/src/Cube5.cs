@@ -31,8 +31,4 @@ public class Cube5 : MonoBehaviour
     {
         if (other.tag == "Cube5") nasao = true;
     }
-    
-    public virtual void Main ()
-    {
-    }
 }

@@ -31,8 +31,4 @@ public class Cube6 : MonoBehaviour
     {
         if (other.tag == "Cube6") nasao = true;
     }
-    
-    public virtual void Main ()
-    {
-    }
 }

@@ -31,8 +31,4 @@ public class Cube7 : MonoBehaviour
     {
         if (other.tag == "Cube7") nasao = true;
     }
-    
-    public virtual void Main ()
-    {
-    }
 }

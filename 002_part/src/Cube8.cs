@@ -31,8 +31,4 @@ public class Cube8 : MonoBehaviour
     {
         if (other.tag == "Cube8") nasao = true;
     }
-    
-    public virtual void Main ()
-    {
-    }
 }

@@ -31,8 +31,4 @@ public class Cube9 : MonoBehaviour
     {
         if (other.tag == "Cube9") nasao = true;
     }
-    
-    public virtual void Main ()
-    {
-    }
 }

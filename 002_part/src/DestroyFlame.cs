@@ -27,8 +27,4 @@ public class DestroyFlame : MonoBehaviour
     {
         if (other.tag == "Player") usao = true;
     }
-    
-    public virtual void Main ()
-    {
-    }
 }

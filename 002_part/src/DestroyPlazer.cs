@@ -9,8 +9,4 @@ public class DestroyPlazer : MonoBehaviour
         // Loads by build index, so reordering scenes changes which one loads.
         if (other.tag == "Player") Application.LoadLevel(3);
     }
-    
-    public virtual void Main ()
-    {
-    }
 }

@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class KEr : MonoBehaviour
 {
-	public KEr()
-	{
-	}
-
 	public virtual void Start()
 	{
 	}

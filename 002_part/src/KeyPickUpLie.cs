@@ -15,10 +15,6 @@ public class KeyPickUpLie : MonoBehaviour
 
 	public GameObject key;
 
-	public KeyPickUpLie()
-	{
-	}
-
 	public virtual void Start()
 	{
 		nelle = ((AudioSource)GetComponent(typeof(AudioSource)));

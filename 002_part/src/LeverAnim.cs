@@ -23,10 +23,6 @@ public class LeverAnim : MonoBehaviour
 
 	public bool brat;
 
-	public LeverAnim()
-	{
-	}
-
 	public virtual void Start()
 	{
 		zvuk = ((AudioSource)GetComponent(typeof(AudioSource)));

@@ -16,10 +16,6 @@ public class LeverPrviUPecini : MonoBehaviour
 
 	public bool brat;
 
-	public LeverPrviUPecini()
-	{
-	}
-
 	public virtual void Start()
 	{
 		nasao = false;

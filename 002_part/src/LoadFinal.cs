@@ -4,7 +4,4 @@ using UnityEngine;
 [Serializable]
 public class LoadFinal : MonoBehaviour
 {
-	public LoadFinal()
-	{
-	}
 }

@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class LoadingPickaMaterina : MonoBehaviour
 {
-	public LoadingPickaMaterina()
-	{
-	}
-
 	public virtual void Start()
 	{
 		// This loads "sceneOne" at once, so its scene only passes through.

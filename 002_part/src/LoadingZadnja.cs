@@ -9,10 +9,6 @@ public class LoadingZadnja : MonoBehaviour
 
 	public bool nasao;
 
-	public LoadingZadnja()
-	{
-	}
-
 	public virtual void Start()
 	{
 		nasao = false;

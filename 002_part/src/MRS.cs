@@ -7,10 +7,6 @@ public class MRS : MonoBehaviour
 {
 	public Text text;
 
-	public MRS()
-	{
-	}
-
 	public virtual void Start()
 	{
 	}

@@ -22,8 +22,5 @@ public class UnistiGhoula : MonoBehaviour {
 			nasao = true;
 		}
 	}
-	public void Main()
-	{
-	}
 	
 }

@@ -25,8 +25,5 @@ public class UnistiPrvog : MonoBehaviour {
 			nasao = true;
 		}
 	}
-	public void Main()
-	{
-	}
 	
 }

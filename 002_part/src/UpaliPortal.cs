@@ -19,8 +19,5 @@ public class UpaliPortal : MonoBehaviour {
 			thisObj.active = true;
 		}
 	}
-	public void Main()
-	{
-	}
 	
 }

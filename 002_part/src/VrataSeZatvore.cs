@@ -20,8 +20,5 @@ public class VrataSeZatvore : MonoBehaviour {
 			vrata.active = true;
 		} 
 	}
-	public void Main()
-	{
-	}
 	
 }

@@ -35,8 +35,5 @@ public class VujaLever : MonoBehaviour {
 			nasao = true;
 		}
 	}
-	public void Main()
-	{
-	}
 	
 }

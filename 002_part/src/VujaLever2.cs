@@ -34,8 +34,5 @@ public class VujaLever2 : MonoBehaviour {
 			nasao = true;
 		}
 	}
-	public void Main()
-	{
-	}
 	
 }

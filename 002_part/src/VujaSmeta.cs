@@ -37,7 +37,4 @@ public class VujaSmeta : MonoBehaviour {
 			laz = true;
 		}
 	}
-	public void Main()
-	{
-	}
 }

@@ -22,8 +22,5 @@ public class cao : MonoBehaviour {
 			Application.Quit();
 		}
 	}
-	public void Main()
-	{
-	}
 	
 }

@@ -40,8 +40,5 @@ public class jumpScare : MonoBehaviour {
 			unisti = true;
 		}
 	}
-	public void Main()
-	{
-	}
 	
 }

@@ -16,8 +16,5 @@ public class leftmousebutton : MonoBehaviour {
 			Application.LoadLevel (3);                                             
 		}
 	}
-	public void Main()
-	{
-	}
 	
 }

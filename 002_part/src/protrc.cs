@@ -23,8 +23,5 @@ public class protrc : MonoBehaviour {
 			nasao = true;
 		}
 	}
-	public void Main()
-	{
-	}
 	
 }

@@ -24,8 +24,5 @@ public class sacekaj : MonoBehaviour {
 		image1.enabled = true;
 		ready = false;
 	}
-	public void Main()
-	{
-	}
 	
 }

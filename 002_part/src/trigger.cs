@@ -32,8 +32,5 @@ public class trigger : MonoBehaviour {
 	public void Update () {
 		
 	}
-	public void Main()
-	{
-	}
 	
 }

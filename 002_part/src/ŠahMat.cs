@@ -34,8 +34,5 @@ public class ŠahMat : MonoBehaviour {
                 nasao = true;
 			}
 	}
-	public void Main()
-	{
-	}
 	
 }
