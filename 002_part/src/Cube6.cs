@@ -12,7 +12,7 @@ public class Cube6 : MonoBehaviour
     {
         thisObj.active = false;
         // Overrides the Inspector value; an AudioSource must sit on this same object.
-        zvuk = (AudioSource) GetComponent(typeof(AudioSource));
+        zvuk = GetComponent<AudioSource>();
     }
     
     public virtual void Update ()

@@ -17,7 +17,7 @@ public class KeyPickUpLie : MonoBehaviour
 
 	public virtual void Start()
 	{
-		nelle = ((AudioSource)GetComponent(typeof(AudioSource)));
+		nelle = GetComponent<AudioSource>();
 		brat = false;
 		nasao = false;
 		text.enabled = false;

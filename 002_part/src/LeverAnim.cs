@@ -25,7 +25,7 @@ public class LeverAnim : MonoBehaviour
 
 	public virtual void Start()
 	{
-		zvuk = ((AudioSource)GetComponent(typeof(AudioSource)));
+		zvuk = GetComponent<AudioSource>();
 		// Initial state: the first door is shown and the second is hidden. Pulling the lever swaps
 		// them.
 		vrataUnist.active = true;
@@ -33,7 +33,7 @@ public class LeverAnim : MonoBehaviour
 		brat = false;
 		nasao = false;
 		text.enabled = false;
-		anim = ((Animation)GetComponent(typeof(Animation)));
+		anim = GetComponent<Animation>();
 		// The animator stays off until the lever is pulled, so its animation does not play at
 		// start.
 		animator.enabled = false;

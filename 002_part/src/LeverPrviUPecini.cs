@@ -21,9 +21,9 @@ public class LeverPrviUPecini : MonoBehaviour
 		nasao = false;
 		brat = false;
 		// These references come from this object and replace any set in the inspector.
-		anim = ((Animator)GetComponent(typeof(Animator)));
-		anima = ((Animation)GetComponent(typeof(Animation)));
-		zvuk = ((AudioSource)GetComponent(typeof(AudioSource)));
+		anim = GetComponent<Animator>();
+		anima = GetComponent<Animation>();
+		zvuk = GetComponent<AudioSource>();
 		// The animator stays disabled until E is pressed in range.
 		anim.enabled = false;
 	}

@@ -15,7 +15,7 @@ public class OpenWithKey : MonoBehaviour
     {
         // This replaces the inspector value with the AudioSource on this object, which must exist
         // or Play throws.
-        zvuk = GetComponent(typeof(AudioSource)) as AudioSource;
+        zvuk = GetComponent<AudioSource>();
         nasao = false;
         kljuc2.active = false;
         // The Animator stays off until it is opened; enabling it starts its default state.

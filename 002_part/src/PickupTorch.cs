@@ -19,7 +19,7 @@ public class PickupTorch : MonoBehaviour
         nasao = false;
         text.enabled = false;
         // An AudioSource is required on this object, or Play throws.
-        zvuk = GetComponent(typeof(AudioSource)) as AudioSource;
+        zvuk = GetComponent<AudioSource>();
     }
 
     // Update is called once per frame

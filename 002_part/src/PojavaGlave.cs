@@ -16,7 +16,7 @@ public class PojavaGlave : MonoBehaviour
     {
         // gameObj4 starts visible and is swapped for gameObj2 and gameObj3 once a skull arrives.
         gameObj4.active = true;
-        zvuk = GetComponent(typeof(AudioSource)) as AudioSource;
+        zvuk = GetComponent<AudioSource>();
         played = false;
         gameObj3.active = false;
         gameObj2.active = false;

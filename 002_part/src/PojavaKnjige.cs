@@ -13,7 +13,7 @@ public bool played;
     // Use this for initialization
     void Start()
     {
-        sound = GetComponent(typeof(AudioSource)) as AudioSource;
+        sound = GetComponent<AudioSource>();
         played = false;
         // gameObj2 and gameObj3 stay hidden until an object tagged "Book" enters.
         gameObj3.active = false;

@@ -14,7 +14,7 @@ public class PojavaMaca : MonoBehaviour
     void Start()
     {
         played = false;
-        sound = GetComponent(typeof(AudioSource)) as AudioSource;
+        sound = GetComponent<AudioSource>();
         // gameObj2 and gameObj3 stay hidden until an object tagged "Mac" enters.
         gameObj3.active = false;
         gameObj2.active = false;

@@ -15,7 +15,7 @@ public class PortalZaCave : MonoBehaviour
     {
         interact.enabled = false;
         // An AudioSource is required on this object, or Play throws.
-        zvuk = GetComponent(typeof(AudioSource)) as AudioSource;
+        zvuk = GetComponent<AudioSource>();
         brat = false;
         nasao = false;
         portal.active = false;

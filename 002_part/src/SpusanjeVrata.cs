@@ -15,9 +15,9 @@ public class SpusanjeVrata : MonoBehaviour
     {
         // All three components are taken from this object, replacing inspector values, and each
         // must exist.
-        zvuk = GetComponent(typeof(AudioSource)) as AudioSource;
-        animator = GetComponent(typeof(Animator)) as Animator;
-        ker = GetComponent(typeof(Animation)) as Animation;
+        zvuk = GetComponent<AudioSource>();
+        animator = GetComponent<Animator>();
+        ker = GetComponent<Animation>();
         // Both animation components stay off, so the door stays still until the player enters.
         animator.enabled = false;
         ker.enabled = false;

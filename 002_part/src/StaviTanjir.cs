@@ -11,7 +11,7 @@ public class StaviTanjir : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        zvuk = GetComponent(typeof(AudioSource)) as AudioSource;
+        zvuk = GetComponent<AudioSource>();
         // The placed plate stays hidden until an object tagged "Tanjir" enters.
         tanjir2.active = false;
         nasao = false;

@@ -11,7 +11,7 @@ public class VujaLever2 : MonoBehaviour {
 	
 	public void Start () {
 		brat = false;
-		zvuk = (AudioSource)GetComponent(typeof(AudioSource));
+		zvuk = GetComponent<AudioSource>();
 		nasao = false;
 		// Both animation components stay off until E is pressed.
 		anim.enabled = false;

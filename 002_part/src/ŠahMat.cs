@@ -11,7 +11,7 @@ public class ŠahMat : MonoBehaviour {
 	public void Start () {
 		nasao = false;
 		// The AudioSource on this object replaces any value set in the Inspector.
-		item = (AudioSource)GetComponent (typeof(AudioSource));
+		item = GetComponent<AudioSource>();
 		picka.active = false;
 	}
 	
