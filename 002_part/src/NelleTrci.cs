@@ -3,7 +3,7 @@ using UnityEngine;
 public class NelleTrci : MonoBehaviour
 {
     public Transform target;
-    public object step;
+    public float step;
     public float speed = 5.5f;
 
     // Use this for initialization
@@ -18,6 +18,6 @@ public class NelleTrci : MonoBehaviour
         // Scaling by frame time makes speed units per second; 5.5 at 0.02 s moves 0.11 per frame
         // without overshooting the target.
         step = speed * Time.deltaTime;
-        transform.position = Vector3.MoveTowards(transform.position, target.position, (float)step);
+        transform.position = Vector3.MoveTowards(transform.position, target.position, step);
     }
 }
