@@ -15,7 +15,7 @@ public class BossFight : MonoBehaviour
         if (nasao) Application.LoadLevel("pecinja");
     }
     
-    public virtual void OnTriggerEnter (UnityEngine.Collider other)
+    public virtual void OnTriggerEnter (Collider other)
     {
         if (other.tag == "Player") nasao = true;
     }

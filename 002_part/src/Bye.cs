@@ -25,12 +25,12 @@ public class Bye : MonoBehaviour
         if (ugasi) Application.Quit();
     }
     
-    public virtual void OnTriggerEnter (UnityEngine.Collider other)
+    public virtual void OnTriggerEnter (Collider other)
     {
         if (other.tag == "Player") nasao = true;
     }
     
-    public virtual void OnTriggerExit (UnityEngine.Collider other)
+    public virtual void OnTriggerExit (Collider other)
     {
         if (other.tag == "Player") ugasi = true;
     }

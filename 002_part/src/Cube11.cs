@@ -27,7 +27,7 @@ public class Cube11 : MonoBehaviour
         }
     }
     
-    public virtual void OnTriggerEnter (UnityEngine.Collider other)
+    public virtual void OnTriggerEnter (Collider other)
     {
         if (other.tag == "Cube11") nasao = true;
     }

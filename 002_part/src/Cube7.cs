@@ -27,7 +27,7 @@ public class Cube7 : MonoBehaviour
         }
     }
     
-    public virtual void OnTriggerEnter (UnityEngine.Collider other)
+    public virtual void OnTriggerEnter (Collider other)
     {
         if (other.tag == "Cube7") nasao = true;
     }

@@ -27,7 +27,7 @@ public class Cube8 : MonoBehaviour
         }
     }
     
-    public virtual void OnTriggerEnter (UnityEngine.Collider other)
+    public virtual void OnTriggerEnter (Collider other)
     {
         if (other.tag == "Cube8") nasao = true;
     }

@@ -18,12 +18,12 @@ public class DestroyFlame : MonoBehaviour
         if (usao)
         {
             // Destroy is deferred until the end of the current frame.
-            UnityEngine.Object.Destroy(flame);
-            UnityEngine.Object.Destroy(flame1);
+            Destroy(flame);
+            Destroy(flame1);
         }
     }
     
-    public virtual void OnTriggerEnter (UnityEngine.Collider other)
+    public virtual void OnTriggerEnter (Collider other)
     {
         if (other.tag == "Player") usao = true;
     }
